@@ -3,11 +3,42 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Windows.Forms;
 using System.Globalization;
-using RegXTools;
 using lanroVio;
 
 namespace RekordVAT
-{ public class vatDokumentKontrahent
+{ /// <summary>
+  /// Root of the monthly REKORD VAT file: the company and period as attributes, one dokument element
+  /// per document.
+  /// </summary>
+  public class vat
+  { [XmlAttribute]  public string nazwa_podmiotu { get; set; }
+    [XmlAttribute]  public string miesiac        { get; set; }
+    [XmlAttribute]  public string rok            { get; set; }
+    [XmlAttribute]  public string status_vat     { get; set; }
+    [XmlElement (ElementName = "dokument")] public List<vatDokument> dokument { get; set; }
+  }
+
+  /// <summary>
+  /// One document: its scalar fields as attributes, then the scenariusz, kontrahent and atrybuty
+  /// elements, in that order.
+  /// </summary>
+  public class vatDokument
+  { [XmlAttribute]  public string data_faktury     { get; set; }
+    [XmlAttribute]  public string data_vat         { get; set; }
+    [XmlAttribute]  public string data_wplywu      { get; set; }
+    [XmlAttribute]  public string data_zs          { get; set; }
+    [XmlAttribute]  public string numer            { get; set; }
+    [XmlAttribute]  public string rejestr_typ      { get; set; }
+    [XmlAttribute]  public string opis             { get; set; }
+    [XmlAttribute]  public string typ_dowodu       { get; set; }
+    [XmlAttribute]  public string nr_dowodu        { get; set; }
+    [XmlAttribute]  public string przedmiot_uslugi { get; set; }
+    [XmlElement (ElementName = "scenariusz")] public List<vatDokumentScenariusz> scenariusz { get; set; }
+    public vatDokumentKontrahent kontrahent { get; set; }
+    public vatAtrybutLista atrybuty { get; set; }
+  }
+
+  public class vatDokumentKontrahent
   { 
     /// <summary>
     /// All counterparty fields are written as attributes; null values are omitted from the output.

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -51,6 +53,25 @@ namespace GALDEZA.Tests
             return new Step { What = typeof(T).Name, When = f => f is T, Answer = f => answer((T)f) };
         }
 
+        /// <summary>An open or save dialog: the path goes into "File name:", then button is clicked.</summary>
+        public static Step File(string path, string button)
+        {
+            return new Step
+            {
+                What = button + " " + path,
+                When = f => f.GetType().Name == "DialogForm",
+                Answer = f =>
+                {
+                    var controls = Driver.All(f);
+                    Label label = controls.OfType<Label>().First(l => l.Text == "File name:");
+                    ComboBox name = controls.OfType<ComboBox>().First(c => Math.Abs(c.Top - label.Top) < c.Height);
+                    Driver.Suggested = name.Text;
+                    name.Text = path;
+                    controls.OfType<Button>().First(b => b.Text == button).PerformClick();
+                }
+            };
+        }
+
         public static Step Click(string button)
         {
             return Main(f => Driver.Get<Button>(f, button).PerformClick());
@@ -74,6 +95,20 @@ namespace GALDEZA.Tests
             File.Delete(DatFile);
         }
 
+        /// <summary>The file name an open or save dialog showed before the test typed its own.</summary>
+        public static string Suggested;
+
+        public static List<Control> All(Control parent)
+        {
+            var all = new List<Control>();
+            foreach (Control c in parent.Controls)
+            {
+                all.Add(c);
+                all.AddRange(All(c));
+            }
+            return all;
+        }
+
         public static string RunCount { get { return INIFile.ReadValue("Reg", "RegNo", DatFile); } }
 
         public static T Get<T>(object form, string field)
@@ -93,7 +128,7 @@ namespace GALDEZA.Tests
         }
 
         /// <summary>
-        /// Runs the program until it ends; each step waits up to 30 s for its window. Fails when a
+        /// Runs the program until it ends; each step waits up to 10 s for its window. Fails when a
         /// step is not reached, a step throws, or the program goes on after the last step.
         /// </summary>
         public static void Run(params Step[] steps)
@@ -102,17 +137,29 @@ namespace GALDEZA.Tests
             var thread = new Thread(() =>
             {
                 int next = 0;
-                DateTime deadline = DateTime.Now.AddSeconds(30);
+                DateTime deadline = DateTime.Now.AddSeconds(10);
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                Form answered = null;
                 timer.Tick += (s, e) =>
                 {
                     Form top = Application.OpenForms.Count > 0 ? Application.OpenForms[Application.OpenForms.Count - 1] : null;
-                    if (top == null || (top.Modal && top.DialogResult != DialogResult.None))
-                        return;
-                    if (error == null && next < steps.Length && steps[next].When(top))
+                    if (error != null)
+                    {
+                        // Ends the run: cancels the dialog on top, and once the main window is on top,
+                        // ends the program (from within a dialog's loop, that would end only the dialog).
+                        if (top is F_Main) Application.ExitThread();
+                        else if (top != null && top.Modal) top.DialogResult = DialogResult.Cancel;
+                        else if (top != null) top.Close();
+                    }
+                    else if (DateTime.Now > deadline)
+                        error = new TimeoutException(next < steps.Length ? "waited for " + steps[next].What + ", saw " + (top == null ? "no window" : top.GetType().Name + " " + (MessageText(top) ?? top.Text))
+                                                                         : "the program did not end after its last step");
+                    // A dialog just answered may still be open for a moment.
+                    else if (top != null && !(top == answered && top.Modal && top.DialogResult != DialogResult.None) && next < steps.Length && steps[next].When(top))
                     {
                         Step step = steps[next++];
-                        deadline = DateTime.Now.AddSeconds(30);
+                        answered = top;
+                        deadline = DateTime.Now.AddSeconds(10);
                         // Answered after the tick: under Mono a timer does not tick again while its
                         // handler runs, so a dialog opened from the handler would get no answer.
                         top.BeginInvoke((Action)(() =>
@@ -120,15 +167,6 @@ namespace GALDEZA.Tests
                             try { step.Answer(top); }
                             catch (Exception ex) { error = ex; }
                         }));
-                    }
-                    else if (error == null && DateTime.Now > deadline)
-                        error = new TimeoutException(next < steps.Length ? "waited for " + steps[next].What + ", saw " + top.GetType().Name + " " + (MessageText(top) ?? top.Text)
-                                                                         : "the program did not end after its last step");
-                    else if (error != null)
-                    {
-                        // Ends the run: closes the window on top, then the program.
-                        if (top.Modal) top.DialogResult = DialogResult.Cancel; else top.Close();
-                        Application.ExitThread();
                     }
                 };
                 timer.Start();
@@ -140,8 +178,8 @@ namespace GALDEZA.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
-            if (!thread.Join(TimeSpan.FromMinutes(1)))
-                throw new TimeoutException("the program hangs");
+            if (!thread.Join(TimeSpan.FromMinutes(2)))
+                throw new TimeoutException("the program hangs; " + error);
             if (error != null)
                 throw new Exception(error.Message, error);
         }

@@ -163,9 +163,7 @@ namespace GALDEZA
                     }
 
                     string nazwaPodmiotu = string.Empty;
-                    // This lookup is built without jpkNS. The company name is therefore only found
-                    // in a file whose elements are unprefixed.
-                    jb = doc.GetElementsByTagName("PelnaNazwa");
+                    jb = doc.GetElementsByTagName(jpkNS + "PelnaNazwa");
                     if (jb.Count > 0)
                         nazwaPodmiotu = jb[0].InnerText;
 
@@ -224,7 +222,7 @@ namespace GALDEZA
                                 else
                                     newDok.data_vat = jb[i][jpkNS + "DataWystawienia"].InnerText;
                                 if (jb[i][jpkNS + "DataWplywuFaktury"] != null)
-                                    newDok.data_wplywu = jb[i][jpkNS + "DataWystawienia"].InnerText;
+                                    newDok.data_wplywu = jb[i][jpkNS + "DataWplywuFaktury"].InnerText;
                                 else
                                     newDok.data_wplywu = newDok.data_vat;
                             }
@@ -339,10 +337,9 @@ namespace GALDEZA
 
                                         stawka.kwota_brutto = stawka.kwota_netto + stawka.kwota_vat;
 
-                                        // A rate line is kept only when both its net and its tax
-                                        // amount are nonzero. A field with zero tax still adds its
-                                        // net to the row totals but produces no rate entry.
-                                        if (stawka.kwota_netto != 0 && stawka.kwota_vat != 0)
+                                        // A rate line is kept when its net or its tax amount is
+                                        // nonzero, so exempt and 0% lines (no tax) are kept too.
+                                        if (stawka.kwota_netto != 0 || stawka.kwota_vat != 0)
                                             stawki.Add(stawka);
                                     }
                                 }
@@ -376,10 +373,10 @@ namespace GALDEZA
 
                                         stawka.kwota_brutto = stawka.kwota_netto + stawka.kwota_vat;
 
-                                        // Uses the same rule as for sales: both amounts must be
+                                        // Uses the same rule as for sales: either amount must be
                                         // nonzero. Every purchase rate gets the single
                                         // DomyslnaStawka symbol, whichever K_ pair it came from.
-                                        if (stawka.kwota_netto != 0 && stawka.kwota_vat != 0)
+                                        if (stawka.kwota_netto != 0 || stawka.kwota_vat != 0)
                                             stawki.Add(stawka);
                                     }
                                 }
@@ -396,9 +393,10 @@ namespace GALDEZA
                             if (rodzaj == 0)
                             {
                                 newKontr.nazwa = RemoveInvalidXmlChars(jb[i][jpkNS + "NazwaKontrahenta"].InnerText);
-                                // Runs of spaces are collapsed to one space first, so the split
-                                // below does not produce empty parts from repeated spaces.
-                                strAdresVAT = Regex.Replace((jb[i][jpkNS + "AdresKontrahenta"].InnerText.ToUpper()), @"\x20+", " ");
+                                // Runs of spaces are collapsed to one space first and the address
+                                // is trimmed, so the split below does not produce empty parts
+                                // from repeated or leading spaces.
+                                strAdresVAT = Regex.Replace((jb[i][jpkNS + "AdresKontrahenta"].InnerText.ToUpper()), @"\x20+", " ").Trim();
                                 switch (idxFormatAdresu)
                                 {
                                     case 1:
@@ -416,14 +414,13 @@ namespace GALDEZA
                                             newKontr.ulica = jb[i][jpkNS + "AdresKontrahenta"].InnerText.ToUpper();
                                         break;
                                     case 2:
-                                        // With format 2 the postcode is taken from the second part
-                                        // and the city from the third.
+                                        // With format 2 the street is the first part, the postcode
+                                        // the second and the city the third.
                                         split = strAdresVAT.Split(chrSeparator);
                                         newKontr.kod_pocztowy = (split.Length >= 2 ? split[1] : string.Empty).Replace("-", string.Empty);
-                                        newKontr.miasto = (split.Length >= 2 ? split[2] : string.Empty);
+                                        newKontr.miasto = (split.Length >= 3 ? split[2] : string.Empty);
                                         if (split.Length >= 2)
-                                            for (int j = 2; j < split.Length; j++)
-                                                newKontr.ulica += split[j] + " ";
+                                            newKontr.ulica = split[0];
                                         else
                                             newKontr.ulica = jb[i][jpkNS + "AdresKontrahenta"].InnerText.ToUpper();
                                         break;
@@ -457,7 +454,7 @@ namespace GALDEZA
                             else
                             {
                                 newKontr.nazwa = RemoveInvalidXmlChars(jb[i][jpkNS + "NazwaWystawcy"].InnerText);
-                                // Unlike the sales address, this one is also trimmed. A leading
+                                // Like the sales address, this one is also trimmed. A leading
                                 // space would otherwise become an empty first part.
                                 strAdresVAT= Regex.Replace((jb[i][jpkNS + "AdresWystawcy"].InnerText.ToUpper()), @"\x20+", " ").Trim();
                                 switch (idxFormatAdresu)
@@ -475,10 +472,9 @@ namespace GALDEZA
                                     case 2:
                                         split = strAdresVAT.Split(chrSeparator);
                                         newKontr.kod_pocztowy = (split.Length >= 2 ? split[1] : string.Empty).Replace("-", string.Empty);
-                                        newKontr.miasto = (split.Length >= 2 ? split[2] : string.Empty);
+                                        newKontr.miasto = (split.Length >= 3 ? split[2] : string.Empty);
                                         if (split.Length >= 2)
-                                            for (int j = 2; j < split.Length; j++)
-                                                newKontr.ulica += split[j] + " ";
+                                            newKontr.ulica = split[0];
                                         else
                                             newKontr.ulica = jb[i][jpkNS + "AdresWystawcy"].InnerText.ToUpper();
                                         break;

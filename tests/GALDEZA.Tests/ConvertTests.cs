@@ -43,12 +43,7 @@ namespace GALDEZA.Tests
         {
             return Step.Form<F_Parametry>(f =>
             {
-                Driver.Get<ComboBox>(f, "cbFormatAdresu").SelectedIndex = format;
-                Driver.Get<ComboBox>(f, "cbSeparatorAdresu").SelectedIndex = separator;
-                Driver.Get<ComboBox>(f, "cbSymbolRejestru").SelectedIndex = symbol;
-                Driver.Get<ComboBox>(f, "cbTypRejestru").SelectedIndex = typ;
-                Driver.Get<MaskedTextBox>(f, "tbDomStawkaVAT").Text = stawka;
-                Driver.Get<TextBox>(f, "tbDomyslnyKraj").Text = kraj;
+                ProgramTests.Choose(f, format, separator, symbol, typ, stawka, kraj);
                 Driver.Get<Button>(f, "btnSave").PerformClick();
             });
         }

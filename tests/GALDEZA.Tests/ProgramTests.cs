@@ -59,7 +59,7 @@ namespace GALDEZA.Tests
                 Driver.Get<MaskedTextBox>(f, "tbDomStawkaVAT").Text, Driver.Get<TextBox>(f, "tbDomyslnyKraj").Text);
         }
 
-        static void Choose(F_Parametry f, int format, int separator, int symbol, int typ, string stawka, string kraj)
+        internal static void Choose(F_Parametry f, int format, int separator, int symbol, int typ, string stawka, string kraj)
         {
             Driver.Get<ComboBox>(f, "cbFormatAdresu").SelectedIndex = format;
             Driver.Get<ComboBox>(f, "cbSeparatorAdresu").SelectedIndex = separator;

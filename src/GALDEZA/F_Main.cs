@@ -128,7 +128,7 @@ namespace GALDEZA
                     {
                         if (!DateTime.TryParseExact(jb[0].InnerText, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtOd))
                         {
-                            MessageBox.Show("BŁędny format daty początkowej w pliku JPK_VAT: " + jb[0].InnerText, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            MessageBox.Show("Błędny format daty początkowej w pliku JPK_VAT: " + jb[0].InnerText, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return;
                         }
                     }
@@ -143,7 +143,7 @@ namespace GALDEZA
                     {
                         if (!DateTime.TryParseExact(jb[0].InnerText, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtDo))
                         {
-                            MessageBox.Show("BŁędny format daty końcowej w pliku JPK_VAT: " + jb[0].InnerText, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            MessageBox.Show("Błędny format daty końcowej w pliku JPK_VAT: " + jb[0].InnerText, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return;
                         }
                     }

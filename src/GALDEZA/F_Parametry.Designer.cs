@@ -190,7 +190,7 @@ namespace GALDEZA
             this.lblDomyslnyKraj.Name = "lblDomyslnyKraj";
             this.lblDomyslnyKraj.Size = new System.Drawing.Size(96, 17);
             this.lblDomyslnyKraj.TabIndex = 4;
-            this.lblDomyslnyKraj.Text = "Domyśłny kraj";
+            this.lblDomyslnyKraj.Text = "Domyślny kraj";
             // 
             // cbSeparatorAdresu
             // 

@@ -185,7 +185,7 @@ namespace GALDEZA.Tests
                 new[] { Header(kod: "JPK_FA"), "To nie jest prawidłowy plik JPK, prawidłowy to plik JPK_VAT, Twój: JPK_FA" },
                 new[] { "<Naglowek><DataOd>2024-03-01</DataOd></Naglowek>", "To nie jest prawidłowy plik JPK, prawidłowy to plik JPK_VAT" },
                 new[] { "<Naglowek><KodFormularza>JPK_VAT</KodFormularza><DataDo>2024-03-31</DataDo></Naglowek>", "Brak daty początkowej w pliku JPK_VAT" },
-                new[] { Header(@do: "31.03.2024"), "BŁędny format daty końcowej w pliku JPK_VAT: 31.03.2024" },
+                new[] { Header(@do: "31.03.2024"), "Błędny format daty końcowej w pliku JPK_VAT: 31.03.2024" },
                 new[] { Header(od: "2024-03-02"), "Zakres dat z pliku JPK nie zawiera całego miesiąca" },
                 new[] { Header(@do: "2024-04-30"), "Zakres dat z pliku JPK nie zawiera całego miesiąca" },
             })

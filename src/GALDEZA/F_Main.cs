@@ -57,11 +57,12 @@ namespace GALDEZA
             }
 
             ////////////////////////////////////////////////////////////////////
-            int[] id = new int[9] { 10, 11, 13, 15, 17, 19, 21, 22, 31 };
-            // Parallel to id and swwid: the same index gives the net field, its tax field (-1 when
-            // the net field has no paired tax field), and the rate symbol written to the output.
-            int[] idu = new int[9] { -1, -1, -1, 16, 18, 20, -1, -1, -1 };
-            string[] swwid = new string[9] { "ZW", "00", "00", "05", "08", "23", "00", "00", "  " };
+            int[] idSprzedazNetto = new int[9] { 10, 11, 13, 15, 17, 19, 21, 22, 31 };
+            // Parallel to idSprzedazNetto and symbolStawkiSprzedaz: the same index gives the net
+            // field, its tax field (-1 when the net field has no paired tax field), and the rate
+            // symbol written to the output.
+            int[] idSprzedazVat = new int[9] { -1, -1, -1, 16, 18, 20, -1, -1, -1 };
+            string[] symbolStawkiSprzedaz = new string[9] { "ZW", "00", "00", "05", "08", "23", "00", "00", "  " };
 
             //K_23
             //K_25
@@ -279,17 +280,17 @@ namespace GALDEZA
                             if (rodzaj == 0)
                             {
                                 found = false;
-                                for (int j = 0; j < id.Length; j++)
+                                for (int j = 0; j < idSprzedazNetto.Length; j++)
                                 {
-                                    if (jb[i][jpkNS + "K_" + id[j]] != null)
+                                    if (jb[i][jpkNS + "K_" + idSprzedazNetto[j]] != null)
                                     {
-                                        vatDokumentStawka stawka = new vatDokumentStawka { kwota_netto = 0, kwota_vat = 0, symbol = swwid[j] };
+                                        vatDokumentStawka stawka = new vatDokumentStawka { kwota_netto = 0, kwota_vat = 0, symbol = symbolStawkiSprzedaz[j] };
                                         // Only the first net field found in a row decides the
                                         // register symbol. Later fields in the same row add rates
                                         // but leave rejestr_symbol unchanged.
                                         if (found == false)
                                         {
-                                            switch (id[j])
+                                            switch (idSprzedazNetto[j])
                                             {
                                                 case 10:
                                                 case 13:
@@ -322,14 +323,14 @@ namespace GALDEZA
                                         // thousands comma is also accepted. A value that fails to
                                         // parse leaves that amount at zero instead of stopping the
                                         // conversion.
-                                        if (Decimal.TryParse(jb[i][jpkNS + "K_" + id[j]].InnerText, NumberStyles.Any, CultureInfo.InvariantCulture, out val)) // knetto
+                                        if (Decimal.TryParse(jb[i][jpkNS + "K_" + idSprzedazNetto[j]].InnerText, NumberStyles.Any, CultureInfo.InvariantCulture, out val)) // knetto
                                         {
                                             stawka.kwota_netto = val;
                                             netto += val;
                                         }
 
-                                        if (idu[j] != -1 && jb[i][jpkNS + "K_" + idu[j]] != null)
-                                            if (Decimal.TryParse(jb[i][jpkNS + "K_" + idu[j]].InnerText, NumberStyles.Any, CultureInfo.InvariantCulture, out val)) // podatek
+                                        if (idSprzedazVat[j] != -1 && jb[i][jpkNS + "K_" + idSprzedazVat[j]] != null)
+                                            if (Decimal.TryParse(jb[i][jpkNS + "K_" + idSprzedazVat[j]].InnerText, NumberStyles.Any, CultureInfo.InvariantCulture, out val)) // podatek
                                             {
                                                 stawka.kwota_vat = val;
                                                 vat += val;

@@ -37,8 +37,8 @@ namespace GALDEZA
             this.btnAbout = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
             this.btnUstawienia = new System.Windows.Forms.Button();
-            this.btnP88FKVAT = new System.Windows.Forms.Button();
-            this.btnP88FKVAT_Zakup = new System.Windows.Forms.Button();
+            this.btnKonwertujSprzedaz = new System.Windows.Forms.Button();
+            this.btnKonwertujZakup = new System.Windows.Forms.Button();
             this.statusStrip.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -107,40 +107,40 @@ namespace GALDEZA
             this.btnUstawienia.UseVisualStyleBackColor = true;
             this.btnUstawienia.Click += new System.EventHandler(this.btnUstawienia_Click);
             // 
-            // btnP88FKVAT
+            // btnKonwertujSprzedaz
             // 
-            this.btnP88FKVAT.Image = global::GALDEZA.Properties.Resources.convert;
-            this.btnP88FKVAT.Location = new System.Drawing.Point(12, 32);
-            this.btnP88FKVAT.Name = "btnP88FKVAT";
-            this.btnP88FKVAT.Size = new System.Drawing.Size(225, 77);
-            this.btnP88FKVAT.TabIndex = 13;
-            this.btnP88FKVAT.Text = "&Konwertuj sprzedaż";
-            this.btnP88FKVAT.TextImageRelation = System.Windows.Forms.TextImageRelation.TextBeforeImage;
-            this.btnP88FKVAT.UseVisualStyleBackColor = true;
-            this.btnP88FKVAT.Click += new System.EventHandler(this.btnP88FKVAT_Click);
+            this.btnKonwertujSprzedaz.Image = global::GALDEZA.Properties.Resources.convert;
+            this.btnKonwertujSprzedaz.Location = new System.Drawing.Point(12, 32);
+            this.btnKonwertujSprzedaz.Name = "btnKonwertujSprzedaz";
+            this.btnKonwertujSprzedaz.Size = new System.Drawing.Size(225, 77);
+            this.btnKonwertujSprzedaz.TabIndex = 13;
+            this.btnKonwertujSprzedaz.Text = "&Konwertuj sprzedaż";
+            this.btnKonwertujSprzedaz.TextImageRelation = System.Windows.Forms.TextImageRelation.TextBeforeImage;
+            this.btnKonwertujSprzedaz.UseVisualStyleBackColor = true;
+            this.btnKonwertujSprzedaz.Click += new System.EventHandler(this.btnKonwertujSprzedaz_Click);
             // 
-            // btnP88FKVAT_Zakup
+            // btnKonwertujZakup
             // 
-            this.btnP88FKVAT_Zakup.Image = global::GALDEZA.Properties.Resources.convert;
-            this.btnP88FKVAT_Zakup.Location = new System.Drawing.Point(12, 198);
-            this.btnP88FKVAT_Zakup.Name = "btnP88FKVAT_Zakup";
-            this.btnP88FKVAT_Zakup.Size = new System.Drawing.Size(225, 77);
-            this.btnP88FKVAT_Zakup.TabIndex = 17;
-            this.btnP88FKVAT_Zakup.Text = "&Konwertuj zakup";
-            this.btnP88FKVAT_Zakup.TextImageRelation = System.Windows.Forms.TextImageRelation.TextBeforeImage;
-            this.btnP88FKVAT_Zakup.UseVisualStyleBackColor = true;
-            this.btnP88FKVAT_Zakup.Click += new System.EventHandler(this.btnP88FKVAT_Zakup_Click);
+            this.btnKonwertujZakup.Image = global::GALDEZA.Properties.Resources.convert;
+            this.btnKonwertujZakup.Location = new System.Drawing.Point(12, 198);
+            this.btnKonwertujZakup.Name = "btnKonwertujZakup";
+            this.btnKonwertujZakup.Size = new System.Drawing.Size(225, 77);
+            this.btnKonwertujZakup.TabIndex = 17;
+            this.btnKonwertujZakup.Text = "&Konwertuj zakup";
+            this.btnKonwertujZakup.TextImageRelation = System.Windows.Forms.TextImageRelation.TextBeforeImage;
+            this.btnKonwertujZakup.UseVisualStyleBackColor = true;
+            this.btnKonwertujZakup.Click += new System.EventHandler(this.btnKonwertujZakup_Click);
             // 
             // F_Main
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(570, 303);
-            this.Controls.Add(this.btnP88FKVAT_Zakup);
+            this.Controls.Add(this.btnKonwertujZakup);
             this.Controls.Add(this.btnAbout);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.btnUstawienia);
-            this.Controls.Add(this.btnP88FKVAT);
+            this.Controls.Add(this.btnKonwertujSprzedaz);
             this.Controls.Add(this.statusStrip);
             this.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -164,9 +164,9 @@ namespace GALDEZA
         private System.Windows.Forms.Button btnAbout;
         private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.Button btnUstawienia;
-        private System.Windows.Forms.Button btnP88FKVAT;
+        private System.Windows.Forms.Button btnKonwertujSprzedaz;
         private System.Windows.Forms.OpenFileDialog dlgOpen;
         private System.Windows.Forms.SaveFileDialog dlgSave;
-        private System.Windows.Forms.Button btnP88FKVAT_Zakup;
+        private System.Windows.Forms.Button btnKonwertujZakup;
     }
 }

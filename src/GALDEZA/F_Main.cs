@@ -566,12 +566,12 @@ namespace GALDEZA
             Application.ExitThread();
         }
 
-        private void btnP88FKVAT_Click(object sender, EventArgs e)
+        private void btnKonwertujSprzedaz_Click(object sender, EventArgs e)
         {
             ConvertIt(0);
         }
 
-        private void btnP88FKVAT_Zakup_Click(object sender, EventArgs e)
+        private void btnKonwertujZakup_Click(object sender, EventArgs e)
         {
             ConvertIt(1);
         }

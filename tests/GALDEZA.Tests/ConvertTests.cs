@@ -79,7 +79,7 @@ namespace GALDEZA.Tests
                 + "<DowodSprzedazy>FV/3/2024</DowodSprzedazy><DataWystawienia>2024-03-20</DataWystawienia><K_21>300</K_21></SprzedazWiersz>");
             string output = Path.Combine(Dir, "out.xml");
 
-            Driver.Run(Start.Concat(new[] { Step.Click("btnUstawienia"), Settings(1, 0) }).Concat(Convert("btnP88FKVAT", input, output)).Concat(new[] { Step.Click("btnClose") }).ToArray());
+            Driver.Run(Start.Concat(new[] { Step.Click("btnUstawienia"), Settings(1, 0) }).Concat(Convert("btnKonwertujSprzedaz", input, output)).Concat(new[] { Step.Click("btnClose") }).ToArray());
 
             Assert.Equal("jpk_sprzedaż_konw.xml", Driver.Suggested);
             AssertXml(@"<vat nazwa_podmiotu='FIRMA TESTOWA' miesiac='03' rok='2024' status_vat='1'>
@@ -124,7 +124,7 @@ namespace GALDEZA.Tests
                 + "<DowodZakupu>P/7</DowodZakupu><DataWplywuFaktury>2024-03-28</DataWplywuFaktury><K_23>20</K_23><K_24>4.60</K_24></ZakupWiersz>", "tns");
             string output = Path.Combine(Dir, "out.xml");
 
-            Driver.Run(Start.Concat(new[] { Step.Click("btnUstawienia"), Settings(2, 2, 1, 5, "08", "Niemcy") }).Concat(Convert("btnP88FKVAT_Zakup", input, output)).Concat(new[] { Step.Click("btnClose") }).ToArray());
+            Driver.Run(Start.Concat(new[] { Step.Click("btnUstawienia"), Settings(2, 2, 1, 5, "08", "Niemcy") }).Concat(Convert("btnKonwertujZakup", input, output)).Concat(new[] { Step.Click("btnClose") }).ToArray());
 
             Assert.Equal("zakupy_zakup_konw.xml", Driver.Suggested);
             AssertXml(@"<vat nazwa_podmiotu='FIRMA TESTOWA' miesiac='03' rok='2024' status_vat='1'>
@@ -165,9 +165,9 @@ namespace GALDEZA.Tests
             string brak = Jpk("f0.xml", Header() + string.Format(row, "00-950 Warszawa"));
 
             Driver.Run(Start
-                .Concat(new[] { Step.Click("btnUstawienia"), Settings(2, 1) }).Concat(Convert("btnP88FKVAT", format2, Path.Combine(Dir, "o2.xml")))
-                .Concat(new[] { Step.Click("btnUstawienia"), Settings(3, 1) }).Concat(Convert("btnP88FKVAT", format3, Path.Combine(Dir, "o3.xml")))
-                .Concat(new[] { Step.Click("btnUstawienia"), Settings(0, 0) }).Concat(Convert("btnP88FKVAT", brak, Path.Combine(Dir, "o0.xml")))
+                .Concat(new[] { Step.Click("btnUstawienia"), Settings(2, 1) }).Concat(Convert("btnKonwertujSprzedaz", format2, Path.Combine(Dir, "o2.xml")))
+                .Concat(new[] { Step.Click("btnUstawienia"), Settings(3, 1) }).Concat(Convert("btnKonwertujSprzedaz", format3, Path.Combine(Dir, "o3.xml")))
+                .Concat(new[] { Step.Click("btnUstawienia"), Settings(0, 0) }).Concat(Convert("btnKonwertujSprzedaz", brak, Path.Combine(Dir, "o0.xml")))
                 .Concat(new[] { Step.Click("btnClose") }).ToArray());
 
             Assert.Equal(new[] { "LIPOWA 1|00950|WARSZAWA", "RYNEK 5|31000|" }, Addresses(Path.Combine(Dir, "o2.xml")));
@@ -189,9 +189,9 @@ namespace GALDEZA.Tests
                 new[] { Header(od: "2024-03-02"), "Zakres dat z pliku JPK nie zawiera całego miesiąca" },
                 new[] { Header(@do: "2024-04-30"), "Zakres dat z pliku JPK nie zawiera całego miesiąca" },
             })
-                steps.AddRange(new[] { Step.Click("btnP88FKVAT"), Step.File(Jpk("bad" + steps.Count + ".xml", refused[0]), "Open"), Step.Message(refused[1]) });
+                steps.AddRange(new[] { Step.Click("btnKonwertujSprzedaz"), Step.File(Jpk("bad" + steps.Count + ".xml", refused[0]), "Open"), Step.Message(refused[1]) });
             string noSales = Jpk("zakup.xml", Header() + "<ZakupWiersz><LpZakupu>1</LpZakupu></ZakupWiersz>");
-            steps.AddRange(Convert("btnP88FKVAT", noSales, output).Take(4));
+            steps.AddRange(Convert("btnKonwertujSprzedaz", noSales, output).Take(4));
             steps.Add(Step.Message("Nie ma żadnej pozycji w tym pliku"));
             steps.Add(Step.Click("btnClose"));
 

@@ -7,7 +7,7 @@ namespace GALDEZA
         private System.Windows.Forms.MaskedTextBox tbDomStawkaVAT;
         private System.Windows.Forms.ComboBox cbTypRejestru;
         private System.Windows.Forms.Label lblTypRejestru;
-        private System.Windows.Forms.Label lblDomyslnaStawakVAT;
+        private System.Windows.Forms.Label lblDomyslnaStawkaVAT;
         private System.Windows.Forms.ComboBox cbSymbolRejestru;
         private System.Windows.Forms.Label lblSymbolRejestru;
         private System.Windows.Forms.GroupBox groupBox1;
@@ -46,7 +46,7 @@ namespace GALDEZA
             this.tbDomStawkaVAT = new System.Windows.Forms.MaskedTextBox();
             this.cbTypRejestru = new System.Windows.Forms.ComboBox();
             this.lblTypRejestru = new System.Windows.Forms.Label();
-            this.lblDomyslnaStawakVAT = new System.Windows.Forms.Label();
+            this.lblDomyslnaStawkaVAT = new System.Windows.Forms.Label();
             this.cbSymbolRejestru = new System.Windows.Forms.ComboBox();
             this.lblSymbolRejestru = new System.Windows.Forms.Label();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -67,7 +67,7 @@ namespace GALDEZA
             this.gbImportZakupu.Controls.Add(this.tbDomStawkaVAT);
             this.gbImportZakupu.Controls.Add(this.cbTypRejestru);
             this.gbImportZakupu.Controls.Add(this.lblTypRejestru);
-            this.gbImportZakupu.Controls.Add(this.lblDomyslnaStawakVAT);
+            this.gbImportZakupu.Controls.Add(this.lblDomyslnaStawkaVAT);
             this.gbImportZakupu.Controls.Add(this.cbSymbolRejestru);
             this.gbImportZakupu.Controls.Add(this.lblSymbolRejestru);
             this.gbImportZakupu.Location = new System.Drawing.Point(16, 15);
@@ -121,15 +121,15 @@ namespace GALDEZA
             this.lblTypRejestru.TabIndex = 3;
             this.lblTypRejestru.Text = "Domyślny typ rejestru";
             // 
-            // lblDomyslnaStawakVAT
+            // lblDomyslnaStawkaVAT
             // 
-            this.lblDomyslnaStawakVAT.AutoSize = true;
-            this.lblDomyslnaStawakVAT.Location = new System.Drawing.Point(8, 98);
-            this.lblDomyslnaStawakVAT.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.lblDomyslnaStawakVAT.Name = "lblDomyslnaStawakVAT";
-            this.lblDomyslnaStawakVAT.Size = new System.Drawing.Size(148, 17);
-            this.lblDomyslnaStawakVAT.TabIndex = 2;
-            this.lblDomyslnaStawakVAT.Text = "Domyślna stawka VAT";
+            this.lblDomyslnaStawkaVAT.AutoSize = true;
+            this.lblDomyslnaStawkaVAT.Location = new System.Drawing.Point(8, 98);
+            this.lblDomyslnaStawkaVAT.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lblDomyslnaStawkaVAT.Name = "lblDomyslnaStawkaVAT";
+            this.lblDomyslnaStawkaVAT.Size = new System.Drawing.Size(148, 17);
+            this.lblDomyslnaStawkaVAT.TabIndex = 2;
+            this.lblDomyslnaStawkaVAT.Text = "Domyślna stawka VAT";
             // 
             // cbSymbolRejestru
             // 

@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 using lanroVio;
-using GALDEZA.Properties;
 using RekordVAT;
 
 namespace GALDEZA
@@ -517,9 +515,9 @@ namespace GALDEZA
                             found = false;
 
                             // These totals are accumulated but are not assigned to NewVAT.
-                            totalBrutto += Convert.ToDecimal(scen1.kwota_brutto);
-                            totalNetto += Convert.ToDecimal(scen1.kwota_netto);
-                            totalVAT += Convert.ToDecimal(scen1.kwota_vat);
+                            totalBrutto += scen1.kwota_brutto;
+                            totalNetto += scen1.kwota_netto;
+                            totalVAT += scen1.kwota_vat;
 
                             // Lets the window repaint during long files. Note that it can also
                             // process clicks while the conversion is still running.
@@ -593,7 +591,7 @@ namespace GALDEZA
                 try { Directory.CreateDirectory(Path.GetDirectoryName(INIAppSettings)); }
                 catch { MessageBox.Show("Nie utworzono folderu Ustawienia w folderze aplikacji. Aplikacja może nie działać prawidłowo");  Application.ExitThread(); }
 
-            lanroVio.CommonApplicationData appFolder = new lanroVio.CommonApplicationData("Example Soft", "RENRONEX-JPK2REKORD");
+            CommonApplicationData appFolder = new CommonApplicationData("Example Soft", "RENRONEX-JPK2REKORD");
             // The demo run counter is kept in a separate file under the common application data
             // folder, not in the settings INI file.
             APPDataFile = Path.Combine(appFolder.ApplicationFolderPath, "JPK2REKORD.dat");

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
-using System.Xml;
 using System.Xml.Serialization;
-using System.Windows.Forms;
 using System.Globalization;
-using lanroVio;
 
 namespace RekordVAT
 { /// <summary>

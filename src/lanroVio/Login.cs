@@ -1,7 +1,3 @@
-using System.Net.Mail;
-using System.Security.Cryptography;
-using System.Security.Cryptography.X509Certificates;
-
 namespace lanroVio
 {
   /// <summary>

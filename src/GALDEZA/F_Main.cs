@@ -348,7 +348,6 @@ namespace GALDEZA
                                 // Applies to every purchase row, whichever K_ fields it contains.
                                 scen1.rejestr_symbol = frmSettings.GetGlobalAppSettingValue("TypRejestru", "51");
 
-                                found = false;
                                 for (int j = 0; j < idZakupNetto.Length; j++)
                                 {
                                     vatDokumentStawka stawka = new vatDokumentStawka { kwota_netto = 0, kwota_vat = 0, symbol = frmSettings.GetGlobalAppSettingValue("DomyslnaStawka", "23") };
@@ -511,9 +510,6 @@ namespace GALDEZA
                             newDok.atrybuty = atrybuty;
 
                             dokumenty.Add(newDok);
-                            // Reset here; the next row sets it again before use.
-                            found = false;
-
                             // These totals are accumulated but are not assigned to NewVAT.
                             totalBrutto += scen1.kwota_brutto;
                             totalNetto += scen1.kwota_netto;
